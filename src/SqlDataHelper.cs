@@ -8,7 +8,7 @@ namespace com.forever.project.studenthostel.commom
     {
         public string GetConnectionString()
         {
-            return "Server=dbserver.example;Database=StudentHostel;UId=sa;pwd=<password>;";
+            return System.Configuration.ConfigurationManager.ConnectionStrings["StudentHostel"].ConnectionString;
         }
 
         public SqlDataReader ExecuteReader(string procName, params SqlParameter[] procParams)

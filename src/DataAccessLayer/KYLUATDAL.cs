@@ -1,7 +1,6 @@
 using forever.Gobal.CshapDataProvider;
 using System.Data;
 using StudentHostel.BusinessLogicLayer;
-using StudentHostel.BusinessEntities;
 
 namespace StudentHostel.DataAccessLayer
 {

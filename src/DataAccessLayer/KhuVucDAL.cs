@@ -2,7 +2,6 @@ using System;
 using forever.Gobal.CshapDataProvider;
 using System.Data;
 using StudentHostel.BusinessLogicLayer;
-using StudentHostel.BusinessEntities;
 
 namespace StudentHostel.DataAccessLayer
 {
