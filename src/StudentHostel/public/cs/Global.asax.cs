@@ -9,6 +9,7 @@ namespace studenthostel
 		private void Application_Start(object sender, System.EventArgs e)
 		{
 			// Fires when the application is started
+			log4net.Config.XmlConfigurator.Configure();
 		}
 
 		private void Application_End(object sender, System.EventArgs e)
