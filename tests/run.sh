@@ -4,7 +4,8 @@ cd "$(dirname "$0")/.."
 bash start.sh || exit 1
 trap 'bash start.sh stop' EXIT
 dotnet build tests/StudentHostel.Tests/StudentHostel.Tests.csproj -nologo -v q || exit 1
-RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+PACKAGES=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 mono "$RUNNER" tests/StudentHostel.Tests/bin/StudentHostel.Tests.dll -parallel none | tee .run/tests.log
 STATUS=${PIPESTATUS[0]}
 # The plain closing line: N passed, N failed.
