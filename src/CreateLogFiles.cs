@@ -32,7 +32,7 @@ namespace com.forever.project.studenthostel.commom
             {
                 try
                 {
-                    string file = path + "\\" + sTime + "_" + AppName + "_Error.txt";
+                    string file = path + Path.DirectorySeparatorChar + sTime + "_" + AppName + "_Error.txt";
                     string Lines = "";
                     if (System.IO.File.Exists(file))
                     {
@@ -60,7 +60,7 @@ namespace com.forever.project.studenthostel.commom
             }
             try
             {
-                string file = path + "\\" + sTime + "_" + AppName + "_Error.txt \n";
+                string file = path + Path.DirectorySeparatorChar + sTime + "_" + AppName + "_Error.txt \n";
                 string sErr = file;
                 sErr = sErr + "####" + sFormat + " Loi : " + sErrMsg + "\n";
                 sErr = sErr + "Stack Trace :" + stackTrace + "\n";
@@ -74,7 +74,7 @@ namespace com.forever.project.studenthostel.commom
         {
             try
             {                
-                    string file = path + "\\" + sTime + ".txt \n";
+                    string file = path + Path.DirectorySeparatorChar + sTime + ".txt \n";
                     string sErr = file;
                  sErr = sErr + "####" + sFormat + " Loi : " + sErrMsg + "\n";
                  sErr = sErr + "Stack Trace :" + stackTrace + "\n";

@@ -78,6 +78,7 @@ namespace studenthostel.View.Managements
         {
             KhuVucBLL tbl = new KhuVucBLL();
             System.Data.DataTable dt = tbl.SelectAll();
+            lblTotalRows.Text = dt.Rows.Count.ToString();
             GridChange.DataSource = dt;
             this.GridChange.DataBind();
         }
@@ -243,6 +244,7 @@ namespace studenthostel.View.Managements
                     break;
                 }
                 bntNewSaveDialog.Visible = false;
+                bntEditSaveDialog.Visible = true;
                 lblIdKhuVucDialog.Visible = false;
                 dialogForm.ShowOnPageLoad = true;
             }
@@ -265,6 +267,8 @@ namespace studenthostel.View.Managements
             lblSoSinhVienNoiTruDialog.Visible = false;
             lblSoChoTrongDialog.Visible = false;
             lblIdKhuVucDialog.Visible = false;
+            bntNewSaveDialog.Visible = true;
+            bntEditSaveDialog.Visible = false;
             dialogForm.ShowOnPageLoad = true;
         }
 

@@ -28,7 +28,7 @@ namespace studenthostel.View.Managements
         private readonly ILog log = LogManager.GetLogger(typeof(KhuVucDAL));
         private int stt = 1;
         private int sttGridviewDialog = 1;
-        private int RowCount;
+        private int RowCount { get { return ViewState["RowCount"] == null ? 0 : (int)ViewState["RowCount"]; } set { ViewState["RowCount"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -294,6 +294,9 @@ namespace studenthostel.View.Managements
                 }
                 bntNewSaveDialog.Visible = false;
                 bntEditSaveDialog.Visible = true;
+                txtSoSVNoiTruDialog.Visible = true;
+                ASPxLabel4.Visible = true;
+                bntShowListSV.Visible = true;
                 lblIdPhongDialog.Visible = false;
                 dialogForm.ShowOnPageLoad = true;
             }
@@ -392,7 +395,7 @@ namespace studenthostel.View.Managements
                             new SINHVIENDAL().UpdateNoiTru(idSV, (int)EnumStudentHostel.TINHTRANGSV.KHONG, 0, 0);
                             grvListSinhVien.DataSource = new PHONGDAL().SelectListByIdPhong(idPhong, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0);
                             grvListSinhVien.DataBind();
-                            DataTable dtSV = new PHONGDAL().SelectInfoWhere(lblTenPhongDialogSV.Text, "0", 0, 0);
+                            DataTable dtSV = new PHONGDAL().SelectInfoWhere(lblTenPhongDialogSV.Text, "", 0, 0);
                             if (dtSV.Rows != null && dtSV.Rows.Count > 0)
                             {
                                 lblSoSVNoiTruDialogSV.Text = dtSV.Rows[0]["TongSV"].ToString();
@@ -424,7 +427,7 @@ namespace studenthostel.View.Managements
                     DataTable selectSV = new SINHVIENBLL().SelectOnlyByMaSV(maSV);
                     int idSV = int.Parse(selectSV.Rows[0]["IdSV"].ToString());
                     int idPhong = int.Parse(lblIdPhongDialogSV.Text);
-                    DataTable dtNhatKyNoiTru = new NhatKyNoiTruBLL().SelectListByIdSVAndIdPhong(idSV, idPhong);
+                    DataTable dtNhatKyNoiTru = new NhatKyNoiTruBLL().SelectListByIdSVAndIdPhong(idPhong, idSV);
                     if (int.Parse(lblSoSVNoiTruDialogSV.Text) >= int.Parse(lblSoLuongToiDaDialogSV.Text))
                     {
                         MessageBox.Show("[KTX] - Bạn không thể thêm sinh viên này vào phòng do đã đủ chỗ");
@@ -451,7 +454,7 @@ namespace studenthostel.View.Managements
                             new SINHVIENDAL().UpdateNoiTru(idSV, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0, idPhong);
                             grvListSinhVien.DataSource = new PHONGDAL().SelectListByIdPhong(idPhong, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0);
                             grvListSinhVien.DataBind();
-                            DataTable dtSV = new PHONGDAL().SelectInfoWhere(lblTenPhongDialogSV.Text, "0", 0, 0);
+                            DataTable dtSV = new PHONGDAL().SelectInfoWhere(lblTenPhongDialogSV.Text, "", 0, 0);
                             if (dtSV.Rows != null && dtSV.Rows.Count > 0)
                             {
                                 lblSoSVNoiTruDialogSV.Text = dtSV.Rows[0]["TongSV"].ToString();
