@@ -53,8 +53,6 @@ static class Database
     static void AddProc(string name, string parameters, string body)
     {
         var p = new Proc { Name = name, Body = body.Trim() };
-        var bm = Regex.Match(p.Body, @"^BEGIN\b(.*)\bEND\s*;?$", IC);
-        if (bm.Success) p.Body = bm.Groups[1].Value.Trim();
         parameters = parameters.Trim();
         if (parameters.StartsWith("(") && parameters.EndsWith(")")) parameters = parameters.Substring(1, parameters.Length - 2);
         foreach (string decl in SplitTopLevel(parameters))
@@ -90,7 +88,7 @@ static class Database
         return t;
     }
 
-    // The T-SQL rewrites (outside string literals and quoted names): [dbo]. and dbo. dropped, N'..' -> '..',
+    // The T-SQL rewrites (outside string literals and quoted names): [dbo]. and dbo. dropped,
     // '+' beside a string literal -> '||', "3AND" -> "3 AND"; comments are dropped.
     public static string Rewrite(string s)
     {
@@ -127,7 +125,7 @@ static class Database
             {
                 int k = j;
                 while (k < n && char.IsWhiteSpace(s[k])) k++;
-                bool next = k < n && (s[k] == '\'' || ((s[k] == 'N' || s[k] == 'n') && k + 1 < n && s[k + 1] == '\''));
+                bool next = k < n && s[k] == '\'';
                 int back = o.Length - 1;
                 while (back >= 0 && char.IsWhiteSpace(o[back])) back--;
                 o.Append(next || (back >= 0 && o[back] == '\'') ? "||" : "+");
@@ -137,7 +135,7 @@ static class Database
                 while (j < n && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '@' || s[j] == '#' || s[j] == '$')) j++;
                 string word = s.Substring(i, j - i);
                 if (word.Equals("dbo", StringComparison.OrdinalIgnoreCase) && j < n && s[j] == '.') j++;
-                else if (!(word.Equals("N", StringComparison.OrdinalIgnoreCase) && j < n && s[j] == '\'')) o.Append(word);
+                else o.Append(word);
             }
             else if (char.IsDigit(c))
             {

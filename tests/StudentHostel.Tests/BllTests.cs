@@ -11,7 +11,7 @@ namespace StudentHostel.Tests
     {
         static readonly DateTime Day = new DateTime(2024, 9, 1);
 
-        static string Unique(string prefix)
+        internal static string Unique(string prefix)
         {
             return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
@@ -23,21 +23,21 @@ namespace StudentHostel.Tests
             return Convert.ToInt32(row[idColumn]);
         }
 
-        static int NewArea(string name)
+        internal static int NewArea(string name)
         {
             Assert.True(new KhuVucBLL().Insert(false, name, 1));
             return IdOf(new KhuVucBLL().SelectOnlyByTenKhuVuc(name), "TenKhuVuc", name, "IdKhuVuc");
         }
 
-        static int NewRoom(string name, int idKhuVuc, int capacity)
+        internal static int NewRoom(string name, int idKhuVuc, int capacity, int idBGHD = 1)
         {
-            Assert.True(new PHONGBLL().Insert(name, idKhuVuc, capacity, 1, 3, false));
+            Assert.True(new PHONGBLL().Insert(name, idKhuVuc, capacity, idBGHD, 3, false));
             return IdOf(new PHONGBLL().SelectOnlyByTenPhong(name), "TenPhong", name, "IdPhong");
         }
 
-        static int NewStudent(string code, int idTrangThai)
+        internal static int NewStudent(string code, int idTrangThai, int idPhong = 0)
         {
-            Assert.True(new SINHVIENBLL().Insert(code, Day, "Đỗ Thị Hoa", "0123", "hoa@ktx.vn", "Đỗ Văn Nam", "024", "090", false, 1, "Huế", 1, 1, 0, "pw", idTrangThai, false, "", 1, 0));
+            Assert.True(new SINHVIENBLL().Insert(code, Day, "Đỗ Thị Hoa", "0123", "hoa@ktx.vn", "Đỗ Văn Nam", "024", "090", false, 1, "Huế", 1, 1, 0, "pw", idTrangThai, false, "", 1, idPhong));
             return IdOf(new SINHVIENBLL().SelectOnlyByMaSV(code), "MaSV", code, "IdSV");
         }
 

@@ -11,6 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using StudentHostel.BusinessLogicLayer;
 using Xunit;
+using static StudentHostel.Tests.BllTests;
 
 namespace StudentHostel.Tests
 {
@@ -21,30 +22,6 @@ namespace StudentHostel.Tests
         const string AreaPage = "/View/Managements/ManagementArea.aspx";
         const string RoomPage = "/WeldaRel/publish/View/Managements/ManagementRoom.aspx";
         const string AnAdmin = "Nguyễn Văn An";   // CanBo 1
-
-        static string Unique(string prefix)
-        {
-            return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        static int NewArea(string name)
-        {
-            Assert.True(new KhuVucBLL().Insert(false, name, 1));
-            return Convert.ToInt32(new KhuVucBLL().SelectOnlyByTenKhuVuc(name).Rows[0]["IdKhuVuc"]);
-        }
-
-        static int NewRoom(string name, int idKhuVuc, int capacity, int idBGHD)
-        {
-            Assert.True(new PHONGBLL().Insert(name, idKhuVuc, capacity, idBGHD, 3, false));
-            return Convert.ToInt32(new PHONGBLL().SelectOnlyByTenPhong(name).Rows[0]["IdPhong"]);
-        }
-
-        static int NewStudent(string code, int idPhong)
-        {
-            Assert.True(new SINHVIENBLL().Insert(code, new DateTime(2001, 1, 1), "Vũ Thị Mai", "0123", "mai@ktx.vn", "Vũ Văn Hà", "024", "090",
-                false, 1, "Huế", 1, 1, 0, "pw", idPhong > 0 ? 1 : 2, false, "", 1, idPhong));
-            return Convert.ToInt32(new SINHVIENBLL().SelectOnlyByMaSV(code).Rows[0]["IdSV"]);
-        }
 
         static string[] RowOf(WebForm page, string grid, string name)
         {
@@ -74,7 +51,7 @@ namespace StudentHostel.Tests
             int idKhuVuc = NewArea(name);
             int idPhong = NewRoom(Unique("P"), idKhuVuc, 4, 1);
             NewRoom(Unique("P"), idKhuVuc, 8, 2);
-            NewStudent(Unique("SV"), idPhong);
+            NewStudent(Unique("SV"), 1, idPhong);
 
             WebForm page = AreasAll();
 
@@ -252,7 +229,7 @@ namespace StudentHostel.Tests
             int idKhuVuc = NewArea(area);
             int idPhong = NewRoom(prefix + "-1", idKhuVuc, 4, 1);
             NewRoom(prefix + "-2", idKhuVuc, 4, 1);
-            Assert.True(new NhatKyNoiTruBLL().Insert(NewStudent(Unique("SV"), 0), idPhong, DateTime.Now, "", false, ""));
+            Assert.True(new NhatKyNoiTruBLL().Insert(NewStudent(Unique("SV"), 2), idPhong, DateTime.Now, "", false, ""));
             WebForm page = RoomsFound(prefix);
 
             page.Post("lbtDeletes", "", "GridChange$Select", RowOf(page, "GridChange", prefix + "-1")[0]);
