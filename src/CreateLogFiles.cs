@@ -28,7 +28,8 @@ namespace com.forever.project.studenthostel.commom
                 path = HttpContext.Current.Server.MapPath("ErrorLog");
             }
             bool sSucc = false;
-            while (sSucc == false)
+            int tries = 0;
+            while (sSucc == false && tries++ < 10)
             {
                 try
                 {
@@ -36,26 +37,28 @@ namespace com.forever.project.studenthostel.commom
                     string Lines = "";
                     if (System.IO.File.Exists(file))
                     {
-                        StreamReader sr = new StreamReader(file);
-                        Lines = sr.ReadToEnd();
-                        sr.Close();
+                        using (StreamReader sr = new StreamReader(file))
+                        {
+                            Lines = sr.ReadToEnd();
+                        }
                     }
                     string sErr = "";
                  sErr = sErr + "####" + sFormat + " Loi : " + sErrMsg;
                  sErr += "\r\nStack Trace :" + stackTrace;
                     sErr = sErr + "\r\n";
                     sErr = sErr + Lines;
-                    StreamWriter sw = new StreamWriter(file, false);
-                    sw.Write(sErr);
-                    sw.AutoFlush = true;
-                    sw.Flush();
-                    sw.Dispose();
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(file, false))
+                    {
+                        sw.Write(sErr);
+                        sw.AutoFlush = true;
+                        sw.Flush();
+                    }
                     sSucc = true;
                 }
                 catch (Exception)
                 {
                     sSucc = false;
+                    System.Threading.Thread.Sleep(100);
                 }
             }
             try

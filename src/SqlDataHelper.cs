@@ -220,6 +220,7 @@ namespace com.forever.project.studenthostel.commom
             {
                 CreateLogFiles myLog = new CreateLogFiles();
                 myLog.ErrorLog(errorMsg.Message, errorMsg.StackTrace);
+                throw;
             }
             finally
             {
@@ -250,6 +251,7 @@ namespace com.forever.project.studenthostel.commom
             {
                 CreateLogFiles myLog = new CreateLogFiles();
                 myLog.ErrorLog(errorMsg.Message, errorMsg.StackTrace);
+                throw;
             }
             finally
             {

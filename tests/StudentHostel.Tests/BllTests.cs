@@ -261,6 +261,7 @@ namespace StudentHostel.Tests
             int id = NewArea(name);
             Assert.Equal("Nguyễn Văn An", bll.SelectOnlyByIdKhuVuc(id).Rows[0]["HoTenCBQL"]);
             Assert.Single(bll.SelectOnlyByIdKhuVucAndTenKhuVuc(id, name).Rows);
+            Assert.Single(new TrangThaiDAL().SelectOnlyByIdKhuVucAndTenKhuVuc(id, name).Rows);
             Assert.True(bll.UpdateOnlyByIdKhuVuc(false, name + "b", 2, id));
             Assert.Equal("Trần Thị Bình", DataLayerTests.Find(bll.SelectAll(), "IdKhuVuc", id)["HoTenCBQL"]);
             Assert.Single(bll.PagesAll(1, 1).Rows);

@@ -110,8 +110,9 @@ namespace StudentHostel.Tests
         [Fact]
         public void Areas_Edit()
         {
-            string name = Unique("KV"), newName = Unique("KV");
+            string name = Unique("KV"), newName = Unique("KV"), other = Unique("KV");
             int idKhuVuc = NewArea(name);
+            NewArea(other);
             WebForm page = AreasAll();
 
             // Add, then Edit: each dialog has its own save button.
@@ -122,6 +123,10 @@ namespace StudentHostel.Tests
             Assert.False(page.Has("bntNewSaveDialog"));
             Assert.Equal(name, page.Text("txtTenKhuVucDialog"));
             Assert.Equal("0", page.Text("txtTongSoPhongDialog"));
+
+            page.Click("bntEditSaveDialog", "txtTenKhuVucDialog", other, "cbbCanBoQuanLyDialog", "2");
+            Assert.Equal(new[] { "[KTX] - Tên khu vực đã tồn tại với bản ghi khác" }, page.Alerts);
+            Assert.Equal(name, new KhuVucBLL().SelectOnlyByIdKhuVuc(idKhuVuc).Rows[0]["TenKhuVuc"]);
 
             page.Click("bntEditSaveDialog", "txtTenKhuVucDialog", newName, "cbbCanBoQuanLyDialog", "2");
             Assert.Equal(new[] { "[KTX] - Đã sửa dữ liệu thành công" }, page.Alerts);
@@ -205,14 +210,19 @@ namespace StudentHostel.Tests
         [Fact]
         public void Rooms_Edit()
         {
-            string area = Unique("KV"), name = Unique("P"), newName = Unique("P");
+            string area = Unique("KV"), name = Unique("P"), newName = Unique("P"), other = Unique("P");
             int idPhong = NewRoom(name, NewArea(area), 4, 1);
+            NewRoom(other, NewArea(Unique("KV")), 4, 1);
             WebForm page = RoomsFound(name);
 
             page.Post("lkbtEditShow", "", "GridChange$Select", RowOf(page, "GridChange", name)[0]);
             Assert.True(page.Has("bntEditSaveDialog"));
             Assert.Equal(name, page.Text("txtTenPhongDialog"));
             Assert.Equal("4", page.Text("txtSoLuongToiDaDialog"));
+
+            page.Click("bntEditSaveDialog", "txtTenPhongDialog", other);
+            Assert.Equal(new[] { "[KTX] - Tên khu vực đã tồn tại với bản ghi khác hoặc không có sự thay đổi dữ liệu" }, page.Alerts);
+            Assert.Equal(name, new PHONGBLL().SelectOnlyByIdPhong(idPhong).Rows[0]["TenPhong"]);
 
             page.Click("bntEditSaveDialog", "txtTenPhongDialog", newName, "txtSoLuongToiDaDialog", "2", "cbbLoaiPhongDialog", "2");
             Assert.Equal(new[] { "[KTX] - Đã sửa dữ liệu thành công" }, page.Alerts);
@@ -333,6 +343,19 @@ namespace StudentHostel.Tests
             string text = File.ReadAllText(mails[0]).Replace("\r\n", "\n");
             Assert.Contains(Path.GetFileName(log), text);
             Assert.Contains(" Loi : " + dbError.Replace("\r\n", "\n"), text);
+
+            // A log file that cannot be written: the page still answers.
+            File.Delete(log);
+            Directory.CreateDirectory(log);
+            try
+            {
+                page.Post("lbtDeletes", "", "GridChange$Select", RowOf(page, "GridChange", name)[0]);
+                Assert.Equal(new[] { "Không thể xóa dữ liệu được, do có bản ghi tham chiếu đến" }, page.Alerts);
+            }
+            finally
+            {
+                Directory.Delete(log);
+            }
         }
 
         // The database's own refusal of the room's delete, as SqlClient reports it.

@@ -28,11 +28,11 @@ namespace StudentHostel.DataAccessLayer
                                             );
         }
 
-        public bool SelectOnlyByIdKhuVucAndTenKhuVuc(int wIdKhuVuc, string wTenKhuVuc)
+        public DataTable SelectOnlyByIdKhuVucAndTenKhuVuc(int wIdKhuVuc, string wTenKhuVuc)
         {
             SqlServerDataProvider objData = new SqlServerDataProvider();
             string spname = "Sproc_KhuVuc_SelectOnlyByIdKhuVucAndTenKhuVuc";
-            return objData.ExecuteNonQuery(spname,
+            return objData.GetRecordSet(spname,
                                             new SqlServerDataProvider.DatabaseParamCls[] {
                                             new SqlServerDataProvider.DatabaseParamCls("@wIdKhuVuc", wIdKhuVuc),
                                             new SqlServerDataProvider.DatabaseParamCls("@wTenKhuVuc", wTenKhuVuc)

@@ -183,7 +183,7 @@ namespace studenthostel.View.Managements
                     if (!(data.Rows[0]["TenKhuVuc"].ToString()).Equals(txtTenKhuVucDialog.Text))
                     {
                         System.Data.DataTable data1 = new KhuVucBLL().SelectOnlyByTenKhuVuc(tenKhuVuc);
-                        if (data1.Rows.Count > 1)
+                        if (data1.Select("IdKhuVuc <> " + idKhuVuc).Length > 0)
                         {
                             MessageBox.Show("[KTX] - Tên khu vực đã tồn tại với bản ghi khác");
                             return;

@@ -144,7 +144,7 @@ namespace studenthostel.View.Managements
                 cbbLoaiPhongDialog.DataBind();
             }
             else
-                cbbTenKhuVucSearch.Text = "-- Xin lựa chọn --";
+                cbbLoaiPhongDialog.Text = "-- Xin lựa chọn --";
 
         }
 
@@ -202,7 +202,7 @@ namespace studenthostel.View.Managements
                 if (Common.IsNotNull(tenPhong) && Common.IsNotNull(txtSoLuongToiDaDialog.Text.Trim())
                     && Common.IsChooseCombobox(cbbTenKhuVucDialog.Value.ToString()) && Common.IsChooseCombobox(cbbLoaiPhongDialog.Value.ToString()))
                 {
-                    if (new PHONGBLL().SelectOnlyByTenPhong(tenPhong).Rows.Count > 1)
+                    if (new PHONGBLL().SelectOnlyByTenPhong(tenPhong).Select("IdPhong <> " + idPhong).Length > 0)
                         MessageBox.Show("[KTX] - Tên khu vực đã tồn tại với bản ghi khác hoặc không có sự thay đổi dữ liệu");
                     else
                     {
@@ -210,7 +210,7 @@ namespace studenthostel.View.Managements
                         int idKhuVuc = int.Parse(cbbTenKhuVucDialog.Value.ToString());
                         int soLuongToiDa = int.Parse(txtSoLuongToiDaDialog.Text.Trim());
                         int loaiPhong = int.Parse(cbbLoaiPhongDialog.Value.ToString());
-                        int idtrangThai = (int)EnumStudentHostel.TINHTRANGPHONG.CHOVAO;
+                        int idtrangThai = Convert.ToInt32(new PHONGBLL().SelectOnlyByIdPhong(idPhong).Rows[0]["IdTrangThai"]);
                         bool trangThaidel = false;
                         idPhong = int.Parse(lblIdPhongDialog.Text.ToString());
                         if (new PHONGBLL().UpdateOnlyByIdPhong(tenPhong, idKhuVuc, soLuongToiDa, loaiPhong, idtrangThai, trangThaidel, idPhong))
@@ -385,7 +385,6 @@ namespace studenthostel.View.Managements
                         DateTime ngayThoat = DateTime.Now;
                         DateTime ngayDate = DateTime.Now;
                         string lyDo = "Cán bộ quản lý tự xóa khỏi danh sách";
-                        lyDo = "Chuyển phòng";
                         // Ghi chu
                         string ghiChu_Approved = "Ghi chú cập nhập chuyển phòng";
                         bool isApproved = false;
