@@ -61,9 +61,9 @@ http {
 CONF
 nginx -c "$RUN/nginx.conf" -p "$RUN" > "$RUN/nginx.log" 2>&1 &
 echo $! > "$RUN/nginx.pid"
-URL=http://127.0.0.1:8080/StudentHostel/View/Index.aspx
+URL=http://127.0.0.1:8080/Index.aspx
 for i in $(seq 1 150); do
-    curl -s -o /dev/null "$URL" && break
+    curl -sf -o /dev/null "$URL" && break
     sleep 0.2
 done
 echo "StudentHostel: $URL"

@@ -1,1 +1,1 @@
-<%@ Application Codebehind="StudentHostel/public/cs/Global.asax.cs" Inherits="studenthostel.Global" Language="C#" %>
+<%@ Application Codebehind="Global.asax.cs" Inherits="studenthostel.Global" Language="C#" %>

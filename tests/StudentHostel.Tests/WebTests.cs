@@ -20,7 +20,7 @@ namespace StudentHostel.Tests
     public class WebTests
     {
         const string AreaPage = "/View/Managements/ManagementArea.aspx";
-        const string RoomPage = "/WeldaRel/publish/View/Managements/ManagementRoom.aspx";
+        const string RoomPage = "/View/Managements/ManagementRoom.aspx";
         const string AnAdmin = "Nguyễn Văn An";   // CanBo 1
 
         static string[] RowOf(WebForm page, string grid, string name)
@@ -289,11 +289,11 @@ namespace StudentHostel.Tests
         }
 
         [Theory]
-        [InlineData("/StudentHostel/View/Index.aspx")]
-        [InlineData("/StudentHostel/View/Login.aspx")]
+        [InlineData("/Index.aspx")]
+        [InlineData("/View/Login.aspx")]
         [InlineData("/View/Include/Index_Content.aspx")]
         [InlineData("/View/Include/Index_right.aspx")]
-        [InlineData("/WeldaRel/publish/View/Managements/ManagementStudentsInput.aspx")]
+        [InlineData("/View/Managements/ManagementStudentsInput.aspx")]
         [InlineData(AreaPage)]
         [InlineData(RoomPage)]
         public void OtherPages_Open(string path)
@@ -304,7 +304,7 @@ namespace StudentHostel.Tests
         [Fact]
         public void PageCenter_RefusesAForgedAntiXsrfCookie()
         {
-            WebForm page = new WebForm("/StudentHostel/View/Index.aspx");
+            WebForm page = new WebForm("/Index.aspx");
             page.Post("");
             Assert.Equal(HttpStatusCode.OK, page.Status);
 
@@ -331,7 +331,7 @@ namespace StudentHostel.Tests
             page.Post("lbtDeletes", "", "GridChange$Select", RowOf(page, "GridChange", name)[0]);
 
             Assert.Equal(new[] { "Không thể xóa dữ liệu được, do có bản ghi tham chiếu đến" }, page.Alerts);
-            string log = Path.Combine(root, "WeldaRel", "publish", "View", "Managements", "ErrorLog", DateTime.Now.ToString("yyyyMMdd") + "_brandsmsadmin_Error.txt");
+            string log = Path.Combine(root, "View", "Managements", "ErrorLog", DateTime.Now.ToString("yyyyMMdd") + "_brandsmsadmin_Error.txt");
             if (!File.Exists(log))
                 log = Path.Combine(Path.GetDirectoryName(log), now.ToString("yyyyMMdd") + "_brandsmsadmin_Error.txt");
             string newest = File.ReadAllText(log).Split(new[] { "####" }, StringSplitOptions.RemoveEmptyEntries)[0];

@@ -19,7 +19,7 @@
     <form id="Form1" runat="server">
         <asp:ScriptManager ID="ScriptManager1" runat="server" />
         <h2>Quản lý khu vực</h2>
-        <p><a href="../../StudentHostel/View/Index.aspx">Trang chủ</a></p>
+        <p><a href="../../Index.aspx">Trang chủ</a></p>
         <asp:UpdatePanel ID="UpdatePanel1" runat="server">
             <ContentTemplate>
                 <div class="toolbar">
