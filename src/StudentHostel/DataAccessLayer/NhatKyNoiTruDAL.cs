@@ -128,7 +128,7 @@ namespace StudentHostel.DataAccessLayer
         }
         #endregion
         #region Function manual
-        internal DataTable SelectByIdPhong(int idSV)
+        internal DataTable SelectNoiTruByIdSV(int idSV)
         {
             string strSQL = "SELECT * FROM [dbo].[NhatKyNoiTru] WHERE NoiTru=1 and [IdSV] = " + idSV ;
             SqlServerDataProvider pSqlServerDataProvider = new SqlServerDataProvider();

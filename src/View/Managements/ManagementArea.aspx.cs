@@ -30,8 +30,8 @@ namespace studenthostel.View.Managements
         public string GetStatus(Object status)
         {
             string statusStr = "";
-            bool SUT = Boolean.Parse(status.ToString());
-            if (SUT == true)
+            bool hoatDong = Boolean.Parse(status.ToString());
+            if (hoatDong == true)
             {
                 statusStr = "Hoạt động";
             }
@@ -48,8 +48,8 @@ namespace studenthostel.View.Managements
             string statusStr = "";
             if (status.ToString() != "")
             {
-                bool SUT = Boolean.Parse(status.ToString());
-                if (SUT == true)
+                bool hienThi = Boolean.Parse(status.ToString());
+                if (hienThi == true)
                 {
                     statusStr = "Hiển thị";
                 }
@@ -76,8 +76,8 @@ namespace studenthostel.View.Managements
 
         public void LoadGridView()
         {
-            KhuVucBLL tbl = new KhuVucBLL();
-            System.Data.DataTable dt = tbl.SelectAll();
+            KhuVucBLL objKhuVucBLL = new KhuVucBLL();
+            System.Data.DataTable dt = objKhuVucBLL.SelectAll();
             lblTotalRows.Text = dt.Rows.Count.ToString();
             GridChange.DataSource = dt;
             this.GridChange.DataBind();
@@ -85,8 +85,8 @@ namespace studenthostel.View.Managements
 
         public void LoadGridViewCanBo_KhuVuc()
         {
-            KhuVucBLL tbl = new KhuVucBLL();
-            System.Data.DataTable dt = tbl.SelectAll();
+            KhuVucBLL objKhuVucBLL = new KhuVucBLL();
+            System.Data.DataTable dt = objKhuVucBLL.SelectAll();
             GridChange.DataSource = dt;
             this.GridChange.DataBind();
         }
@@ -120,8 +120,8 @@ namespace studenthostel.View.Managements
 
         public void SelectAllCanBo()
         {
-            CanBoBLL tbl = new CanBoBLL();
-            System.Data.DataTable dt = tbl.SelectAll();
+            CanBoBLL objCanBoBLL = new CanBoBLL();
+            System.Data.DataTable dt = objCanBoBLL.SelectAll();
             dt = Common.DataTableAddRowChoose("IdCBQL", "HoTenCBQL", "IdCBQL ASC", dt);
             cbbCanBoQuanLyDialog.DataSource = dt;
             cbbCanBoQuanLyDialog.ValueField = "IdCBQL";
@@ -151,18 +151,18 @@ namespace studenthostel.View.Managements
                 GridChange.SettingsPager.PageSize = Int32.Parse(size);
             }
 
-            int idx = GridChange.PageIndex;
-            int t = GridChange.SettingsPager.PageSize;
-            stt = idx * t + 1;
+            int pageIndex = GridChange.PageIndex;
+            int gridSize = GridChange.SettingsPager.PageSize;
+            stt = pageIndex * gridSize + 1;
             LoadData();
         }
 
         protected void GridChange_PageIndexChanged(object sender, EventArgs e)
         {
-            int indx = GridChange.PageIndex;
-            int t = GridChange.SettingsPager.PageSize;
-            ddlPageSize.SelectedValue = t.ToString();
-            stt = indx * t + 1;
+            int pageIndex = GridChange.PageIndex;
+            int gridSize = GridChange.SettingsPager.PageSize;
+            ddlPageSize.SelectedValue = gridSize.ToString();
+            stt = pageIndex * gridSize + 1;
             LoadData();
         }
 
@@ -220,8 +220,8 @@ namespace studenthostel.View.Managements
 
         protected void lkbtEditShow_Click(object sender, EventArgs e)
         {
-            int co = GridChange.Selection.Count;
-            if (co > 0)
+            int rowSelect = GridChange.Selection.Count;
+            if (rowSelect > 0)
             {
                 txtTongSoPhongDialog.Visible = true;
                 txtSucChuaDialog.Visible = true;
@@ -313,8 +313,8 @@ namespace studenthostel.View.Managements
 
         protected void lbtDeletes_Click(object sender, EventArgs e)
         {
-            int co = GridChange.Selection.Count;
-            if (co > 0)
+            int rowSelect = GridChange.Selection.Count;
+            if (rowSelect > 0)
             {
                 List<object> ls = GridChange.GetSelectedFieldValues("TenKhuVuc", "HoTenCBQL","TongSoPhong", "SoLuongToiDa", "SoSVNoiTru", "SoChoTrong","IdKhuVuc");
                 int idKhuVuc = 0;

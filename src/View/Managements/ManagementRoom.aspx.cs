@@ -117,8 +117,8 @@ namespace studenthostel.View.Managements
         }
         public void SelectAllBieuGia()
         {
-            BieuGiaHoaDonBLL objKhuVucBLL = new BieuGiaHoaDonBLL();
-            DataTable dt = objKhuVucBLL.SelectListByIdLoaiBieuGia((int)EnumStudentHostel.LOAIBIEUGIA.LOAIPHONG);
+            BieuGiaHoaDonBLL objBieuGiaHoaDonBLL = new BieuGiaHoaDonBLL();
+            DataTable dt = objBieuGiaHoaDonBLL.SelectListByIdLoaiBieuGia((int)EnumStudentHostel.LOAIBIEUGIA.LOAIPHONG);
             // cmbStrip
             if (dt != null)
             {
@@ -133,7 +133,7 @@ namespace studenthostel.View.Managements
                 cbbLoaiPhongSearch.Text = "-- Xin lựa chọn --";
 
             // dialog
-            DataTable dt2 = objKhuVucBLL.SelectListByIdLoaiBieuGia((int)EnumStudentHostel.LOAIBIEUGIA.LOAIPHONG);
+            DataTable dt2 = objBieuGiaHoaDonBLL.SelectListByIdLoaiBieuGia((int)EnumStudentHostel.LOAIBIEUGIA.LOAIPHONG);
             if (dt2 != null)
             {
                 dt2 = Common.DataTableAddRowChoose("IdBGHD", "TenBG", "IdBGHD ASC", dt2);
@@ -206,13 +206,11 @@ namespace studenthostel.View.Managements
                         MessageBox.Show("[KTX] - Tên khu vực đã tồn tại với bản ghi khác hoặc không có sự thay đổi dữ liệu");
                     else
                     {
-                        tenPhong = txtTenPhongDialog.Text.Trim();
                         int idKhuVuc = int.Parse(cbbTenKhuVucDialog.Value.ToString());
                         int soLuongToiDa = int.Parse(txtSoLuongToiDaDialog.Text.Trim());
                         int loaiPhong = int.Parse(cbbLoaiPhongDialog.Value.ToString());
                         int idtrangThai = Convert.ToInt32(new PHONGBLL().SelectOnlyByIdPhong(idPhong).Rows[0]["IdTrangThai"]);
                         bool trangThaidel = false;
-                        idPhong = int.Parse(lblIdPhongDialog.Text.ToString());
                         if (new PHONGBLL().UpdateOnlyByIdPhong(tenPhong, idKhuVuc, soLuongToiDa, loaiPhong, idtrangThai, trangThaidel, idPhong))
                         {
                             LoadData();
@@ -247,7 +245,6 @@ namespace studenthostel.View.Managements
                         MessageBox.Show("[KTX] - Tên khu vực đã tồn tại với bản ghi khác hoặc không có sự thay đổi dữ liệu");
                     else
                     {
-                        tenPhong = txtTenPhongDialog.Text.Trim();
                         int idKhuVuc = int.Parse(cbbTenKhuVucDialog.Value.ToString());
                         int soLuongToiDa = int.Parse(txtSoLuongToiDaDialog.Text.Trim());
                         int loaiPhong = int.Parse(cbbLoaiPhongDialog.Value.ToString());
@@ -381,15 +378,14 @@ namespace studenthostel.View.Managements
                         DataTable selectSV = new SINHVIENBLL().SelectOnlyByMaSV(maSV);
                         int idSV = int.Parse(selectSV.Rows[0]["IdSV"].ToString());
                         int idPhong = int.Parse(lblIdPhongDialogSV.Text);
-                        DataTable nhatKyDal = new NhatKyNoiTruDAL().SelectByIdPhong(idSV);
+                        DataTable dtNoiTru = new NhatKyNoiTruDAL().SelectNoiTruByIdSV(idSV);
                         DateTime ngayThoat = DateTime.Now;
-                        DateTime ngayDate = DateTime.Now;
                         string lyDo = "Cán bộ quản lý tự xóa khỏi danh sách";
                         // Ghi chu
-                        string ghiChu_Approved = "Ghi chú cập nhập chuyển phòng";
-                        bool isApproved = false;
+                        string ghiChu = "Ghi chú cập nhập chuyển phòng";
+                        bool noiTru = false;
 
-                        if (new NhatKyNoiTruDAL().UpdateNoiTru(Convert.ToInt32(nhatKyDal.Rows[0]["MaNhatKy"].ToString()), lyDo, ngayThoat, ghiChu_Approved, isApproved))
+                        if (new NhatKyNoiTruDAL().UpdateNoiTru(Convert.ToInt32(dtNoiTru.Rows[0]["MaNhatKy"].ToString()), lyDo, ngayThoat, ghiChu, noiTru))
                         {
                             new SINHVIENDAL().UpdateNoiTru(idSV, (int)EnumStudentHostel.TINHTRANGSV.KHONG, 0, 0);
                             grvListSinhVien.DataSource = new PHONGDAL().SelectListByIdPhong(idPhong, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0);
@@ -437,18 +433,17 @@ namespace studenthostel.View.Managements
                     }
                     else
                     {
-                        DataTable nhatKyDal = new NhatKyNoiTruDAL().SelectByIdPhong(idSV);
+                        DataTable dtNoiTru = new NhatKyNoiTruDAL().SelectNoiTruByIdSV(idSV);
                         DateTime ngayVao = DateTime.Now;
-                        string ghichu = selectSV.Rows[0]["IdTrangThai"].ToString().Equals("1") ? "Chuyển phòng" : "Xin vào";
-                        if (new NhatKyNoiTruDAL().Insert(idSV, idPhong, ngayVao, ghichu, true, ""))
+                        string lyDo = selectSV.Rows[0]["IdTrangThai"].ToString().Equals(((int)EnumStudentHostel.TINHTRANGSV.DAVAO).ToString()) ? "Chuyển phòng" : "Xin vào";
+                        if (new NhatKyNoiTruDAL().Insert(idSV, idPhong, ngayVao, lyDo, true, ""))
                         {
-                            if (selectSV.Rows[0]["IdTrangThai"].ToString().Equals("1"))
+                            if (selectSV.Rows[0]["IdTrangThai"].ToString().Equals(((int)EnumStudentHostel.TINHTRANGSV.DAVAO).ToString()))
                             {
                                 DateTime ngayThoat = DateTime.Now;
-                                ghichu = "Chuyển phòng";
-                                string ghiChu_Approved = "Ghi chú cập nhập chuyển phòng";
-                                bool isApproved = false;
-                                new NhatKyNoiTruDAL().UpdateNoiTru(Convert.ToInt32(nhatKyDal.Rows[0]["MaNhatKy"].ToString()), ghichu, ngayThoat, ghiChu_Approved, isApproved);
+                                string ghiChu = "Ghi chú cập nhập chuyển phòng";
+                                bool noiTru = false;
+                                new NhatKyNoiTruDAL().UpdateNoiTru(Convert.ToInt32(dtNoiTru.Rows[0]["MaNhatKy"].ToString()), lyDo, ngayThoat, ghiChu, noiTru);
                             }
                             new SINHVIENDAL().UpdateNoiTru(idSV, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0, idPhong);
                             grvListSinhVien.DataSource = new PHONGDAL().SelectListByIdPhong(idPhong, (int)EnumStudentHostel.TINHTRANGSV.DAVAO, 0);
