@@ -12,7 +12,7 @@ namespace com.forever.project.studenthostel.commom
         string path = "";
         public   CreateLogFiles()
         {
-            sFormat = DateTime.Now.ToShortDateString().ToString() + " " + DateTime.Now.ToLongTimeString().ToString()+" --- ";
+            sFormat = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString()+" --- ";
             sTime = DateTime.Now.ToString("yyyyMMdd");
         }      
         public void ErrorLog(string sErrMsg, string stackTrace)

@@ -308,8 +308,7 @@ namespace com.forever.project.studenthostel.commom
 
             try
             {
-                string strConn = GetConnectionString();
-                conn = new SqlConnection(strConn);
+                conn = new SqlConnection(GetConnectionString());
                 cmd = new SqlCommand(strQuery, conn);
                 da = new SqlDataAdapter(cmd);
                 da.Fill(ds);
@@ -329,8 +328,7 @@ namespace com.forever.project.studenthostel.commom
 
         public SqlParameter CreateParameter(string paramName, object value)
         {
-            SqlParameter parameter = new SqlParameter(paramName, value);
-            return parameter;
+            return new SqlParameter(paramName, value);
         }
 		//End Class
     }

@@ -15,13 +15,11 @@ namespace studenthostel.per.forever.project.studenthostel.Commom
             dt = dv.ToTable();
             return dt;
         }
-        public static DataTable DataTableAddRowChoose(string valueFile, string textFile, string order, DataTable dt)
+        public static DataTable DataTableAddRowChoose(string valueField, string textField, string order, DataTable dt)
         {
-            DataRowCollection Rows = dt.Rows;
-
             DataRow dr = dt.NewRow();
-            dr[textFile] = "-- Xin lựa chọn --";
-            dr[valueFile] = 0;
+            dr[textField] = "-- Xin lựa chọn --";
+            dr[valueField] = 0;
             dt.Rows.Add(dr);
 
             DataView dv = dt.DefaultView;
