@@ -11,8 +11,8 @@ namespace StudentHostel.BusinessLogicLayer
         /// </summary>
         public DataTable SelectAll()
         {
-            StudentHostel.DataAccessLayer.KYLUATDAL pt = new StudentHostel.DataAccessLayer.KYLUATDAL();
-            return pt.SelectAll();
+            StudentHostel.DataAccessLayer.KYLUATDAL kl = new StudentHostel.DataAccessLayer.KYLUATDAL();
+            return kl.SelectAll();
         }
         public DataTable SelectOnlyByIdKyLuat(int wIdKyLuat)
         {

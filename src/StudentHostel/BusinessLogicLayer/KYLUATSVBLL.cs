@@ -13,8 +13,8 @@ namespace StudentHostel.BusinessLogicLayer
         /// </summary>
         public DataTable SelectAll()
         {
-            StudentHostel.DataAccessLayer.KYLUATSVDAL pt = new StudentHostel.DataAccessLayer.KYLUATSVDAL();
-            return pt.SelectAll();
+            StudentHostel.DataAccessLayer.KYLUATSVDAL kl = new StudentHostel.DataAccessLayer.KYLUATSVDAL();
+            return kl.SelectAll();
         }
         public DataTable SelectListByIdSV(int wIdSV)
         {

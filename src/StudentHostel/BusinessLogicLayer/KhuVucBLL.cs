@@ -22,8 +22,8 @@ namespace StudentHostel.BusinessLogicLayer
         }
         public DataTable SelectOnlyByTenPhong(int wIdPhong, string wTenPhong)
         {
-            BieuGiaHoaDonDAL bphd = new BieuGiaHoaDonDAL();
-            return bphd.SelectOnlyByTenPhong(wIdPhong, wTenPhong);
+            BieuGiaHoaDonDAL bghd = new BieuGiaHoaDonDAL();
+            return bghd.SelectOnlyByTenPhong(wIdPhong, wTenPhong);
         }
         public DataTable SelectOnlyByIdKhuVucAndTenKhuVuc(int wIdKhuVuc, string wTenKhuVuc)
         {

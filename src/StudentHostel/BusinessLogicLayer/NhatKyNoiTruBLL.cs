@@ -12,8 +12,8 @@ namespace StudentHostel.BusinessLogicLayer
         /// </summary>
         public DataTable SelectAll()
         {
-            StudentHostel.DataAccessLayer.NhatKyNoiTruDAL pt = new StudentHostel.DataAccessLayer.NhatKyNoiTruDAL();
-            return pt.SelectAll();
+            StudentHostel.DataAccessLayer.NhatKyNoiTruDAL nknt = new StudentHostel.DataAccessLayer.NhatKyNoiTruDAL();
+            return nknt.SelectAll();
         }
         public DataTable SelectListByIdSV(int wIdSV)
         {
