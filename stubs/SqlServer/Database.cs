@@ -89,7 +89,7 @@ static class Database
     }
 
     // The T-SQL rewrites (outside string literals and quoted names): [dbo]. and dbo. dropped,
-    // '+' beside a string literal -> '||', "3AND" -> "3 AND"; comments are dropped.
+    // '+' beside a string literal -> '||'; comments are dropped.
     public static string Rewrite(string s)
     {
         var o = new StringBuilder();
@@ -136,17 +136,6 @@ static class Database
                 string word = s.Substring(i, j - i);
                 if (word.Equals("dbo", StringComparison.OrdinalIgnoreCase) && j < n && s[j] == '.') j++;
                 else o.Append(word);
-            }
-            else if (char.IsDigit(c))
-            {
-                if (c == '0' && j < n && (s[j] == 'x' || s[j] == 'X')) { j++; while (j < n && Uri.IsHexDigit(s[j])) j++; }
-                else
-                {
-                    while (j < n && (char.IsDigit(s[j]) || s[j] == '.')) j++;
-                    bool exponent = j + 1 < n && (s[j] == 'e' || s[j] == 'E') && (char.IsDigit(s[j + 1]) || s[j + 1] == '+' || s[j + 1] == '-');
-                    if (j < n && char.IsLetter(s[j]) && !exponent) { o.Append(s, i, j - i).Append(' '); i = j; continue; }
-                }
-                o.Append(s, i, j - i);
             }
             else o.Append(c);
             i = j;

@@ -56,11 +56,11 @@ namespace StudentHostel.DataAccessLayer
             }
             if (idKhuVuc > 0)
             {
-                queryString.Append("AND k.[IdKhuVuc] = " + idKhuVuc);
+                queryString.Append(" AND k.[IdKhuVuc] = " + idKhuVuc);
             }
             if(loaiPhong > 0)
             {
-                queryString.Append("AND bghd.[IdBGHD] = " + loaiPhong);
+                queryString.Append(" AND bghd.[IdBGHD] = " + loaiPhong);
             }
             queryString.Append(" GROUP BY  p.[IdPhong] ,p.[TenPhong] ,p.[IdKhuVuc] ,p.[SoLuongToiDa] ,p.IdBGHD ,p.[IdTrangThai] ,p.[IsDelete],k.TenKhuVuc,bghd.TenBG");
             return db.GetRecordSet(queryString.ToString(), parameters.ToArray(), CommandType.Text);
